@@ -1,0 +1,9 @@
+namespace Background
+{
+    public interface IWorker
+    {
+        // Methods
+        void Initialize(IController Controller);
+        void Start();
+    }
+}

@@ -1,0 +1,18 @@
+using System.Diagnostics;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using Microsoft.VisualBasic.Devices;
+
+namespace Background.My
+{
+    [GeneratedCode("MyTemplate", "8.0.0.0")]
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    internal class MyComputer : Computer
+    {
+        [DebuggerHidden()]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public MyComputer() : base()
+        {
+        }
+    }
+}
